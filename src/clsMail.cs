@@ -26,7 +26,7 @@ namespace BraveTo
                 strB.Append(Environment.NewLine);
                 strB.Append(stack);
                 message.Body = strB.ToString();
-                SmtpClient smtp = new SmtpClient("smtp.live.com", 587);
+                SmtpClient smtp = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.live.com", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "587"));
                 smtp.UseDefaultCredentials = false;
                 smtp.Credentials = new NetworkCredential("error-report@mail.example", "<PASSWORD>");
                 smtp.EnableSsl = true;

@@ -1,0 +1,10 @@
+namespace BraveTo
+{
+    class Example
+    {
+        static void Main(string[] args)
+        {
+            clsMail.SendReservationEmail(args[0], args[1]);
+        }
+    }
+}
