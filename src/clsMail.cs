@@ -28,7 +28,7 @@ namespace BraveTo
                 message.Body = strB.ToString();
                 SmtpClient smtp = new SmtpClient(Environment.GetEnvironmentVariable("SMTP_HOST") ?? "smtp.live.com", int.Parse(Environment.GetEnvironmentVariable("SMTP_PORT") ?? "587"));
                 smtp.UseDefaultCredentials = false;
-                smtp.Credentials = new NetworkCredential("error-report@mail.example", "<PASSWORD>");
+                smtp.Credentials = new NetworkCredential("error-report@mail.example", Environment.GetEnvironmentVariable("SMTP_PASSWORD"));
                 smtp.EnableSsl = true;
                 smtp.Send(message);
             }
